@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.CodeDom.Compiler;
 using System.Diagnostics.CodeAnalysis;
 using System.Globalization;
 using System.IO;

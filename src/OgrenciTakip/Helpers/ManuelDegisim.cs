@@ -1,5 +1,4 @@
 using DevExpress.XtraEditors;
-using OgrenciTakip.Controllers;
 using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
