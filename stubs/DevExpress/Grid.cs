@@ -72,7 +72,7 @@ namespace DevExpress.XtraGrid
                 {
                     HeaderText = view.PreviewFieldName,
                     DataPropertyName = view.PreviewFieldName,
-                    AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill,
+                    Width = 600,
                     ReadOnly = true
                 });
         }
