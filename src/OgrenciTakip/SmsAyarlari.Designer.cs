@@ -4,11 +4,6 @@ namespace OgrenciTakip
 {
     partial class SmsAyarlari
     {
-        /// <summary>
-        /// Tasarımcı gerekli değişkeni.
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
-
         #region Windows Form Designer generated code
 
         private void InitializeComponent()
