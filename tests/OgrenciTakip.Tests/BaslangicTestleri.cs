@@ -48,7 +48,7 @@ namespace OgrenciTakip.Tests
         {
             Veri.Kur("");
             using var pencere = new Pencere<AnaForm>(() => new AnaForm());
-            pencere.Form.BeginInvoke(new Action(() => pencere.Kontrol<SimpleButton>(dugme).PerformClick()));
+            pencere.Tikla(dugme);
             pencere.Bekle(_ => Application.OpenForms.Cast<Form>().Any(f => f.GetType() == ekran && f.Visible));
         }
     }

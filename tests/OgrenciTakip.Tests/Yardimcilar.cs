@@ -63,33 +63,37 @@ namespace OgrenciTakip.Tests
     }
 
     /// <summary>
-    /// Bir ekranı kendi STA iş parçacığında Application.Run ile açar. Açılan her mesaj kutusu
-    /// kaydedilir ve Cevap ile kapatılır.
+    /// Bütün ekranlar tek bir STA iş parçacığında, Application.Run içinde açılır (Mono'da await
+    /// dönüşleri bu iş parçacığına gelir). Açılan her mesaj kutusu kaydedilir ve Cevap ile kapatılır.
     /// </summary>
-    internal sealed class Pencere<T> : IDisposable where T : Form
+    internal static class Arayuz
     {
-        public T Form;
-        public readonly List<string> Mesajlar = new List<string>();
-        public DialogResult Cevap = DialogResult.OK;
+        public static readonly List<string> Mesajlar = new List<string>();
+        public static DialogResult Cevap;
+        private static Control kontrol;
 
-        public Pencere(Func<T> olustur)
+        static Arayuz()
         {
-            var acildi = new ManualResetEventSlim();
+            var hazir = new ManualResetEventSlim();
+            Control yeni = null;
             var thread = new Thread(() =>
             {
-                Form = olustur();
+                yeni = new Control();
+                yeni.CreateControl();
                 var timer = new System.Windows.Forms.Timer { Interval = 50 };
                 timer.Tick += (s, e) => MesajlariCevapla();
                 timer.Start();
-                Form.Shown += (s, e) => acildi.Set();
-                Application.Run(Form);
-            });
+                hazir.Set();
+                Application.Run();
+            }) { IsBackground = true };
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
-            Assert.True(acildi.Wait(TimeSpan.FromSeconds(30)), typeof(T).Name + " açılmadı");
+            hazir.Wait();
+            // Statik alanlar ancak statik kurucu bitince yazılabilir; iş parçacığı beklemez.
+            kontrol = yeni;
         }
 
-        private void MesajlariCevapla()
+        private static void MesajlariCevapla()
         {
             foreach (var kutu in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
             {
@@ -100,12 +104,41 @@ namespace OgrenciTakip.Tests
             }
         }
 
+        public static void Yap(Action eylem) => kontrol.Invoke(eylem);
+    }
+    /// <summary>Bir ekranı arayüz iş parçacığında açar; test bitince kapatır.</summary>
+    internal sealed class Pencere<T> : IDisposable where T : Form
+    {
+        public T Form;
+        public List<string> Mesajlar => Arayuz.Mesajlar;
+
+        public Pencere(Func<T> olustur)
+        {
+            lock (Mesajlar) Mesajlar.Clear();
+            Arayuz.Cevap = DialogResult.OK;
+            Arayuz.Yap(() =>
+            {
+                Form = olustur();
+                Form.Show();
+            });
+        }
+
+        public DialogResult Cevap { set => Arayuz.Cevap = value; }
+
         public C Kontrol<C>(string ad) =>
             (C)typeof(T).GetField(ad, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
 
-        public void Yap(Action<T> eylem) => Form.Invoke(new Action(() => eylem(Form)));
+        public void Yap(Action<T> eylem) => Arayuz.Yap(() => eylem(Form));
 
-        public R Oku<R>(Func<T, R> oku) => (R)Form.Invoke(new Func<R>(() => oku(Form)));
+        /// <summary>Mesaj kutusu açabilecek eylemler için: beklemeden gönderir.</summary>
+        public void Tikla(string dugme) => Form.BeginInvoke(new Action(() => Kontrol<Button>(dugme).PerformClick()));
+
+        public R Oku<R>(Func<T, R> oku)
+        {
+            R sonuc = default;
+            Arayuz.Yap(() => sonuc = oku(Form));
+            return sonuc;
+        }
 
         public void Bekle(Func<T, bool> kosul, int saniye = 60)
         {
@@ -119,7 +152,7 @@ namespace OgrenciTakip.Tests
 
         public void MesajBekle(string parca) => Bekle(_ => { lock (Mesajlar) return Mesajlar.Any(m => m.Contains(parca)); });
 
-        public void Dispose() => Form.Invoke(new Action(Form.Close));
+        public void Dispose() => Arayuz.Yap(() => Form.Close());
     }
 
     /// <summary>stubs/SmsGateway'i boş bir yerel portta başlatır.</summary>
@@ -137,12 +170,9 @@ namespace OgrenciTakip.Tests
             Url = $"http://127.0.0.1:{port}/";
             process = Process.Start(new ProcessStartInfo("mono",
                 $"\"{Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SmsGateway.exe")}\" {port} okul gizli \"{Outbox}\"")
-                { UseShellExecute = false });
-            for (int i = 0; ; i++)
-            {
-                try { new TcpClient("127.0.0.1", port).Close(); break; }
-                catch (SocketException) when (i < 100) { Thread.Sleep(100); }
-            }
+                { UseShellExecute = false, RedirectStandardOutput = true });
+            // The stand-in writes its first line once it listens.
+            process.StandardOutput.ReadLine();
         }
 
         public string[] Satirlar => File.ReadAllLines(Outbox);
