@@ -162,7 +162,6 @@ namespace OgrenciTakip.Tests
             Assert.Equal(Enumerable.Range(1, 8).Select(n => salon1.TryGetValue(n, out var no) ? no : null),
                 pencere.Oku(f => Enumerable.Range(0, view.RowCount).Select(i => (string)view.GetRowCellValue(i, "Numarasi")).ToList()));
 
-            pencere.Tikla("btnDagit");
             pencere.Form.BeginInvoke(new Action(() => pencere.Kontrol<ComboBoxEdit>("cmbTaslakSalonAdi2").EditValue = "Salon 1"));
             pencere.MesajBekle("Zaten bu salon adını seçtiniz.");
             pencere.Bekle(f => pencere.Kontrol<ComboBoxEdit>("cmbTaslakSalonAdi2").EditValue == null);
@@ -181,7 +180,7 @@ namespace OgrenciTakip.Tests
             {
                 pencere.Tikla("btnKaydet");
                 pencere.MesajBekle("Sınav kaydedildi.");
-                lock (pencere.Mesajlar) pencere.Mesajlar.Clear();
+                pencere.MesajlariSil();
             }
             var beklenen = Sonuc(pencere).Select(s => $"{s.Numarasi} {s.SalonAdi} {s.SiraNo} 05{321000000 + int.Parse(s.Numarasi)}").OrderBy(x => x);
             Assert.Equal(beklenen, Veri.Sorgu("SELECT Numarasi, SalonAdi, SiraNo, CepTelefonu FROM SinavKayit WHERE SinavAdi = 'Deneme'")

@@ -110,11 +110,21 @@ namespace OgrenciTakip.Tests
     internal sealed class Pencere<T> : IDisposable where T : Form
     {
         public T Form;
-        public List<string> Mesajlar => Arayuz.Mesajlar;
+
+        /// <summary>O ana kadar açılan mesaj kutularının metinleri (kopya).</summary>
+        public List<string> Mesajlar
+        {
+            get { lock (Arayuz.Mesajlar) return Arayuz.Mesajlar.ToList(); }
+        }
+
+        public void MesajlariSil()
+        {
+            lock (Arayuz.Mesajlar) Arayuz.Mesajlar.Clear();
+        }
 
         public Pencere(Func<T> olustur)
         {
-            lock (Mesajlar) Mesajlar.Clear();
+            MesajlariSil();
             Arayuz.Cevap = DialogResult.OK;
             Arayuz.Yap(() =>
             {
@@ -150,7 +160,7 @@ namespace OgrenciTakip.Tests
             }
         }
 
-        public void MesajBekle(string parca) => Bekle(_ => { lock (Mesajlar) return Mesajlar.Any(m => m.Contains(parca)); });
+        public void MesajBekle(string parca) => Bekle(_ => Mesajlar.Any(m => m.Contains(parca)));
 
         public void Dispose() => Arayuz.Yap(() => Form.Close());
     }
