@@ -219,7 +219,7 @@ namespace OgrenciTakip
             // 
             labelControl12.Appearance.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             labelControl12.Appearance.Options.UseFont = true;
-            labelControl12.Location = new System.Drawing.Point(680, 558);
+            labelControl12.Location = new System.Drawing.Point(680, 540);
             labelControl12.Name = "labelControl12";
             labelControl12.TabIndex = 11;
             labelControl12.Text = "Manuel Değişim (taslak salonlar)";
@@ -565,7 +565,7 @@ namespace OgrenciTakip
             gridIstatistik.Location = new System.Drawing.Point(680, 440);
             gridIstatistik.MainView = gridView2;
             gridIstatistik.Name = "gridIstatistik";
-            gridIstatistik.Size = new System.Drawing.Size(480, 110);
+            gridIstatistik.Size = new System.Drawing.Size(480, 96);
             gridIstatistik.TabIndex = 27;
             gridIstatistik.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { gridView2 });
             // 
