@@ -221,16 +221,19 @@ namespace OgrenciTakip
         private static object SiraListesi(List<SinavOgrenci> ogrenciler, int kapasite)
         {
             return Enumerable.Range(1, kapasite)
-                .Select(siraNo => new { SiraNo = siraNo, Ogrenci = ogrenciler.FirstOrDefault(s => s.SiraNo == siraNo) })
-                .Select(x => new
+                .Select(siraNo =>
                 {
-                    x.SiraNo,
-                    x.Ogrenci?.Adi,
-                    x.Ogrenci?.Soyadi,
-                    Sinifi = x.Ogrenci?.Sinifi,
-                    x.Ogrenci?.Subesi,
-                    x.Ogrenci?.Numarasi,
-                    x.Ogrenci?.Cinsiyeti
+                    var ogrenci = ogrenciler.FirstOrDefault(s => s.SiraNo == siraNo);
+                    return new
+                    {
+                        SiraNo = siraNo,
+                        ogrenci?.Adi,
+                        ogrenci?.Soyadi,
+                        Sinifi = ogrenci?.Sinifi,
+                        ogrenci?.Subesi,
+                        ogrenci?.Numarasi,
+                        ogrenci?.Cinsiyeti
+                    };
                 })
                 .ToList();
         }

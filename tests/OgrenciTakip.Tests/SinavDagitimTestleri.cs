@@ -26,7 +26,7 @@ namespace OgrenciTakip.Tests
 
         /// <summary>Ekranı açar, bütün sınıfları işaretler, salonları seçer, modu seçip Dağıt'a basar.</summary>
         private static Pencere<SinavDagitimEkrani> Dagit(string sql, int mod, string[] salonlar,
-            Action<SinavDagitimEkrani> ayar = null, string bekle = Basarili)
+            Action<Pencere<SinavDagitimEkrani>> ayar = null, string bekle = Basarili)
         {
             Veri.Kur(sql);
             var pencere = new Pencere<SinavDagitimEkrani>(() => new SinavDagitimEkrani());
@@ -39,7 +39,7 @@ namespace OgrenciTakip.Tests
                 foreach (DataGridViewRow satir in salonGrid.Rows)
                     satir.Selected = salonlar.Contains(satir.Cells["colSalonAdi"].Value);
                 pencere.Kontrol<RadioGroup>("radioCinsiyet").SelectedIndex = mod;
-                ayar?.Invoke(f);
+                ayar?.Invoke(pencere);
             });
             pencere.Tikla("btnDagit");
             pencere.MesajBekle(bekle);
@@ -50,8 +50,8 @@ namespace OgrenciTakip.Tests
         private static List<SinavOgrenci> Sonuc(Pencere<SinavDagitimEkrani> pencere) =>
             pencere.Oku(f => ((List<SinavOgrenci>)pencere.Kontrol<GridControl>("gridControl1").DataSource)?.ToList());
 
-        private static void Isaretle(SinavDagitimEkrani ekran, string kutu) =>
-            ((CheckEdit)typeof(SinavDagitimEkrani).GetField(kutu, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(ekran)).Checked = true;
+        private static void Isaretle(Pencere<SinavDagitimEkrani> pencere, string kutu) =>
+            pencere.Kontrol<CheckEdit>(kutu).Checked = true;
 
         [Fact]
         public void Dagit_OgrencileriSecilenSalonlaraEsitDagitirGozetmenAtar()
@@ -82,7 +82,7 @@ namespace OgrenciTakip.Tests
         public void Mod1_HerSiraCiftiAyniCinsiyetFarkliSinif()
         {
             using var pencere = Dagit(Sinif(9, "A", 2, 2, 100) + Sinif(10, "A", 2, 2, 200) + Veri.Salon("Salon 1", 8), 1, new[] { "Salon 1" },
-                f => Isaretle(f, "chkGozetmen"));
+                p => Isaretle(p, "chkGozetmen"));
             var sira = Sonuc(pencere).ToDictionary(s => s.SiraNo);
             Assert.Equal(Enumerable.Range(1, 8), sira.Keys.OrderBy(k => k));
             foreach (int tek in new[] { 1, 3, 5, 7 })
@@ -96,7 +96,7 @@ namespace OgrenciTakip.Tests
         public void FarkliSinif_KimseKendiSinifininSalonundaOturmaz()
         {
             using var pencere = Dagit(Sinif(9, "A", 2, 2, 100) + Sinif(10, "A", 2, 2, 200) + Veri.Salon("9-A", 10) + Veri.Salon("10-A", 10),
-                2, new[] { "9-A", "10-A" }, f => Isaretle(f, "chkFarkliSinif"));
+                2, new[] { "9-A", "10-A" }, p => Isaretle(p, "chkFarkliSinif"));
             var sonuc = Sonuc(pencere);
             Assert.Equal(8, sonuc.Count);
             Assert.All(sonuc, s => Assert.NotEqual($"{s.Sinifi}-{s.Subesi}", s.SalonAdi));
@@ -106,7 +106,7 @@ namespace OgrenciTakip.Tests
         public void SinifDagitim_HerSinifKendiSalonunda_SalonuOlmayanUyarilir()
         {
             using var pencere = Dagit(Sinif(9, "A", 2, 2, 100) + Sinif(9, "B", 1, 1, 150) + Sinif(10, "A", 2, 2, 200) +
-                Veri.Salon("9-A", 10) + Veri.Salon("10-A", 10), 2, new[] { "9-A", "10-A" }, f => Isaretle(f, "chkSinifDagitim"));
+                Veri.Salon("9-A", 10) + Veri.Salon("10-A", 10), 2, new[] { "9-A", "10-A" }, p => Isaretle(p, "chkSinifDagitim"));
             var sonuc = Sonuc(pencere);
             Assert.Contains("9B sınıfı için uygun salon bulunamadı!", pencere.Mesajlar);
             Assert.Equal(8, sonuc.Count);
@@ -119,8 +119,7 @@ namespace OgrenciTakip.Tests
         {
             using var pencere = Dagit(Okul.Replace("INSERT INTO GozetmenKayit VALUES ('Fatma Hoca');", ""), 2,
                 new[] { "Salon 1", "Salon 2", "Salon 3" },
-                f => ((DataTable)((GridControl)typeof(SinavDagitimEkrani).GetField("gridSalonAdlari",
-                    System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f)).DataSource).Rows[1]["GozetmenAdi"] = "Ayşe Hoca");
+                p => ((DataTable)p.Kontrol<GridControl>("gridSalonAdlari").DataSource).Rows[1]["GozetmenAdi"] = "Ayşe Hoca");
             var gozetmen = Sonuc(pencere).GroupBy(s => s.SalonAdi).ToDictionary(g => g.Key, g => g.First().Gozetmen);
             Assert.Equal("Ayşe Hoca", gozetmen["Salon 2"]);
             Assert.Equal(new[] { "GÖZETMEN YOK", "Hasan Hoca" }, new[] { gozetmen["Salon 1"], gozetmen["Salon 3"] }.OrderBy(g => g));
@@ -130,7 +129,7 @@ namespace OgrenciTakip.Tests
         [Fact]
         public void GozetmenIsaretliyse_GozetmenAtanmaz()
         {
-            using var pencere = Dagit(Okul, 2, new[] { "Salon 1", "Salon 2" }, f => Isaretle(f, "chkGozetmen"));
+            using var pencere = Dagit(Okul, 2, new[] { "Salon 1", "Salon 2" }, p => Isaretle(p, "chkGozetmen"));
             Assert.All(Sonuc(pencere), s => Assert.Null(s.Gozetmen));
             Assert.DoesNotContain(pencere.Mesajlar, m => m.StartsWith("Gözetmen seçmediniz."));
         }
@@ -147,14 +146,14 @@ namespace OgrenciTakip.Tests
         [Fact]
         public void AyniSinifDuzeyiYanYanaysa_BosSirayaTasinir()
         {
-            using var pencere = Dagit(Sinif(9, "A", 3, 0, 100) + Veri.Salon("Salon 1", 6), 2, new[] { "Salon 1" }, f => Isaretle(f, "chkGozetmen"));
+            using var pencere = Dagit(Sinif(9, "A", 3, 0, 100) + Veri.Salon("Salon 1", 6), 2, new[] { "Salon 1" }, p => Isaretle(p, "chkGozetmen"));
             Assert.Equal(new[] { 1, 3, 5 }, Sonuc(pencere).Select(s => s.SiraNo).OrderBy(n => n));
         }
 
         [Fact]
         public void TaslakSalonlar_SalonunSiralariniGosterir_AyniSalonReddedilir()
         {
-            using var pencere = Dagit(Okul, 2, new[] { "Salon 1", "Salon 2" }, f => Isaretle(f, "chkGozetmen"));
+            using var pencere = Dagit(Okul, 2, new[] { "Salon 1", "Salon 2" }, p => Isaretle(p, "chkGozetmen"));
             var salon1 = Sonuc(pencere).Where(s => s.SalonAdi == "Salon 1").ToDictionary(s => s.SiraNo, s => s.Numarasi);
             pencere.Yap(f => pencere.Kontrol<ComboBoxEdit>("cmbTaslakSalonAdi").EditValue = "Salon 1");
             var taslak = pencere.Kontrol<GridControl>("gridTaslak1");

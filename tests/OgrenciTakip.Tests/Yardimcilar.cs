@@ -56,8 +56,8 @@ namespace OgrenciTakip.Tests
             return satirlar;
         }
 
-        public static string Ogrenci(string adi, int sinifi, string subesi, int numarasi, string cinsiyeti, string telefon = null) =>
-            $"INSERT INTO OgrenciKayit (Adi, Soyadi, Sinifi, Subesi, Numarasi, Cinsiyeti, CepTelefonu) VALUES ('{adi}', 'Soy{numarasi}', {sinifi}, '{subesi}', '{numarasi}', '{cinsiyeti}', '{telefon ?? "05" + (321000000 + numarasi)}');";
+        public static string Ogrenci(string adi, int sinifi, string subesi, int numarasi, string cinsiyeti) =>
+            $"INSERT INTO OgrenciKayit (Adi, Soyadi, Sinifi, Subesi, Numarasi, Cinsiyeti, CepTelefonu) VALUES ('{adi}', 'Soy{numarasi}', {sinifi}, '{subesi}', '{numarasi}', '{cinsiyeti}', '05{321000000 + numarasi}');";
 
         public static string Salon(string adi, int kapasite) => $"INSERT INTO SalonKayit VALUES ('{adi}', {kapasite});";
     }
