@@ -76,19 +76,26 @@ namespace OgrenciTakip.Tests
         {
             var hazir = new ManualResetEventSlim();
             Control yeni = null;
+            Exception hata = null;
             var thread = new Thread(() =>
             {
-                yeni = new Control();
-                yeni.CreateControl();
-                var timer = new System.Windows.Forms.Timer { Interval = 50 };
-                timer.Tick += (s, e) => MesajlariCevapla();
-                timer.Start();
+                try
+                {
+                    yeni = new Control();
+                    yeni.CreateControl();
+                    var timer = new System.Windows.Forms.Timer { Interval = 50 };
+                    timer.Tick += (s, e) => MesajlariCevapla();
+                    timer.Start();
+                }
+                catch (Exception e) { hata = e; }
                 hazir.Set();
-                Application.Run();
+                if (hata == null) Application.Run();
             }) { IsBackground = true };
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
             hazir.Wait();
+            // Mono bazen X ekranını açamaz: bekleyen teste hata olarak döner, test asılı kalmaz.
+            if (hata != null) throw hata;
             // Statik alanlar ancak statik kurucu bitince yazılabilir; iş parçacığı beklemez.
             kontrol = yeni;
         }
