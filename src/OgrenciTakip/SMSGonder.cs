@@ -189,7 +189,7 @@ namespace OgrenciTakip
             using (var client = new WebClient())
             {
                 client.Headers.Add("Content-Type", "application/x-www-form-urlencoded");
-                var postData = Encoding.UTF8.GetBytes("data=" + xmlData);
+                var postData = Encoding.UTF8.GetBytes("data=" + WebUtility.UrlEncode(xmlData));
                 var responseData = client.UploadData(postAddress, "POST", postData);
                 return Encoding.UTF8.GetString(responseData);
             }
@@ -201,7 +201,7 @@ namespace OgrenciTakip
         /// </summary>
         private async Task<string> XmlPostAsync(string postAddress, string xmlData)
         {
-            var content = new StringContent("data=" + xmlData, Encoding.UTF8, "application/x-www-form-urlencoded");
+            var content = new StringContent("data=" + WebUtility.UrlEncode(xmlData), Encoding.UTF8, "application/x-www-form-urlencoded");
             using (var response = await _httpClient.PostAsync(postAddress, content))
             {
                 // A non-success status throws here. This aborts the remaining rows, and the click
@@ -321,9 +321,9 @@ namespace OgrenciTakip
                 string smsNN =
                     $"<sms>" +
                     $"<kno>{KullaniciNo}</kno>" +
-                    $"<kulad>{KullaniciAdi}</kulad>" +
-                    $"<sifre>{Sifre}</sifre>" +
-                    $"<gonderen>{Orijinator}</gonderen>" +
+                    $"<kulad>{SecurityElement.Escape(KullaniciAdi)}</kulad>" +
+                    $"<sifre>{SecurityElement.Escape(Sifre)}</sifre>" +
+                    $"<gonderen>{SecurityElement.Escape(Orijinator)}</gonderen>" +
                     $"<telmesajlar><telmesaj><tel>{gonderilecekNumara}</tel><mesaj>{SecurityElement.Escape(gonderilecekMesaj)}</mesaj></telmesaj></telmesajlar>" +
                     $"<tur>{tur}</tur>" +
                     $"</sms>";
@@ -358,12 +358,11 @@ namespace OgrenciTakip
                 if (gonderilecekNumara.StartsWith("0"))
                     gonderilecekNumara = gonderilecekNumara.Substring(1);
 
-                // The message is the only escaped field; the other values are inserted as stored
-                // in the settings.
+                // The message and the text settings are escaped; the number is inserted as it is.
                 string testXml =
-                    $"<MultiTextSMS><UserName>{KullaniciAdi}</UserName><PassWord>{Sifre}</PassWord><Action>2</Action><Mesgbody>" +
+                    $"<MultiTextSMS><UserName>{SecurityElement.Escape(KullaniciAdi)}</UserName><PassWord>{SecurityElement.Escape(Sifre)}</PassWord><Action>2</Action><Mesgbody>" +
                     $"{SecurityElement.Escape(gonderilecekMesaj)}</Mesgbody><Numbers>{gonderilecekNumara}</Numbers><Originator>" +
-                    $"{Orijinator}</Originator><SDate></SDate></MultiTextSMS>";
+                    $"{SecurityElement.Escape(Orijinator)}</Originator><SDate></SDate></MultiTextSMS>";
 
                 string xmldonen = await XmlPostAsync(UrlAdresi, testXml);
                 raporBuilder.AppendLine(xmldonen);
@@ -410,9 +409,9 @@ namespace OgrenciTakip
                 string xml =
                     $"<?xml version=\"1.0\" encoding=\"UTF-8\"?>" +
                     $"<sms>" +
-                    $"<username>{KullaniciAdi}</username>" +
-                    $"<password>{Sifre}</password>" +
-                    $"<header>{Orijinator}</header>" +
+                    $"<username>{SecurityElement.Escape(KullaniciAdi)}</username>" +
+                    $"<password>{SecurityElement.Escape(Sifre)}</password>" +
+                    $"<header>{SecurityElement.Escape(Orijinator)}</header>" +
                     $"<message>" +
                     $"<gsm>{rawNumber}</gsm>" +
                     $"<text>{SecurityElement.Escape(mesaj)}</text>" +
@@ -435,6 +434,8 @@ namespace OgrenciTakip
             {
                 components.Dispose();
             }
+            if (disposing)
+                _httpClient.Dispose();
             base.Dispose(disposing);
         }
     }

@@ -101,6 +101,18 @@ namespace OgrenciTakip.Tests
         }
 
         [Fact]
+        public void MesajGonder_ArtiIsaretliMetinBozulmadanGider()
+        {
+            Veri.Kur(Kayit("Fizik 1", "Ali", "10-B", 1, "05321112233").Replace("'Fizik'", "'Fizik + Kimya'"));
+            using var gateway = new Gateway();
+            Ayarla("2", gateway.Url);
+            using var pencere = SinavSec("Fizik 1");
+            var mesajlar = Mesajlar(pencere);
+            Gonder(pencere);
+            Assert.Equal(new[] { $"TopluSMS\tOKULUM\t5321112233\t{mesajlar[0]}" }, gateway.Satirlar);
+        }
+
+        [Fact]
         public void IlkSms_5IleBaslamayanNumarayiRaporlarGondermez()
         {
             Veri.Kur(Kayit("Fizik 1", "Ali", "10-B", 1, "02121112233") + Kayit("Fizik 1", "Veli", "10-B", 2, "05321112234"));
