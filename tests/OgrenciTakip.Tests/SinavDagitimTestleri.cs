@@ -114,6 +114,16 @@ namespace OgrenciTakip.Tests
             Assert.Equal(4, sonuc.Where(s => s.SalonAdi == "9-A").Select(s => s.SiraNo).Distinct().Count(n => n >= 1 && n <= 10));
         }
 
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void SalonlarYetmezse_KapasiteAsilmaz_YerlesmeyenlerUyarilir(bool farkliSinif)
+        {
+            using var pencere = Dagit(Okul, 2, new[] { "Salon 1" }, p => { Isaretle(p, "chkGozetmen"); if (farkliSinif) Isaretle(p, "chkFarkliSinif"); });
+            Assert.Contains("Salon kapasitesi yetersiz! 4 öğrenci yerleştirilemedi.", pencere.Mesajlar);
+            Assert.Equal(Enumerable.Range(1, 8), Sonuc(pencere).Select(s => s.SiraNo).OrderBy(n => n));
+        }
+
         [Fact]
         public void Gozetmen_GridtekiKorunur_KalanlarListedenYetmezseGozetmenYok()
         {

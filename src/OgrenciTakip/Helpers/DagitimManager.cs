@@ -242,10 +242,10 @@ namespace OgrenciTakip.Helpers
                 if (!candidateRooms.Any())
                 {
                     // This fallback ignores the own-class rule and takes the room with the most
-                    // seats left. It is null only when the room list is empty, and then the
-                    // student is skipped.
-                    var fallback = rooms.OrderByDescending(r => roomCapacities[r.SalonAdi]).FirstOrDefault();
-                    if (fallback == null) continue;
+                    // seats left. It is null only when every room is full, and then the remaining
+                    // students are left out with a warning.
+                    var fallback = rooms.Where(r => roomCapacities[r.SalonAdi] > 0).OrderByDescending(r => roomCapacities[r.SalonAdi]).FirstOrDefault();
+                    if (fallback == null) { MessageBox.Show($"Salon kapasitesi yetersiz! {shuffled.Count - sinavOgrenciListesi.Count} öğrenci yerleştirilemedi."); break; }
                     candidateRooms.Add(fallback);
                 }
 
@@ -280,10 +280,10 @@ namespace OgrenciTakip.Helpers
             foreach (var kvp in grouped)
             {
                 string sinifKodu = kvp.Key;
-                // Here a class goes to the first room whose name contains its code, the opposite
-                // of the own-class exclusion above.
+                // Here a class goes to the room whose name, hyphens aside, is its code, so "1A"
+                // does not take room "11-A".
                 var room = rooms.FirstOrDefault(r =>
-                               r.SalonAdi.Replace("-", "").Contains(sinifKodu.Replace("-", "")));
+                               r.SalonAdi.Replace("-", "") == sinifKodu.Replace("-", ""));
                 // Students of a class with no matching room are left out of the result.
                 if (room == null) { MessageBox.Show($"{sinifKodu} sınıfı için uygun salon bulunamadı!"); continue; }
 
@@ -344,6 +344,8 @@ namespace OgrenciTakip.Helpers
                     room.Gozetmen = gorevli;
                     usedGozetmenler.Add(gorevli);
                 }
+                else if (!string.IsNullOrWhiteSpace(room.Gozetmen))
+                    usedGozetmenler.Add(room.Gozetmen);
             }
 
             // Only informs the user. The automatic fill below runs in either case.
@@ -602,10 +604,10 @@ namespace OgrenciTakip.Helpers
                 // Eğer yoksa, en büyük boş salonu seç (zorunlu yerleştirme)
                 if (!fittingRooms.Any())
                 {
-                    // This fallback is null only for an empty room list, and then the loop ends
-                    // with the remaining students unplaced.
-                    var fallback = rooms.OrderByDescending(s => roomCapacities[s.SalonAdi]).FirstOrDefault();
-                    if (fallback == null) break;
+                    // This fallback is null only when every room is full, and then the loop ends
+                    // with a warning and the remaining students unplaced.
+                    var fallback = rooms.Where(s => roomCapacities[s.SalonAdi] > 0).OrderByDescending(s => roomCapacities[s.SalonAdi]).FirstOrDefault();
+                    if (fallback == null) { MessageBox.Show($"Salon kapasitesi yetersiz! {ordered.Count - sinavOgrenciListesi.Count} öğrenci yerleştirilemedi."); break; }
                     fittingRooms.Add(fallback);
                 }
 
@@ -619,7 +621,7 @@ namespace OgrenciTakip.Helpers
                 sinavOgrenciListesi.Add(student);
 
                 await Task.Delay(5);
-                progressBar.EditValue = (int)((double)sinavOgrenciListesi.Count / ordered.Count * 100);
+                progressBar.EditValue = progressOffset + (int)((double)sinavOgrenciListesi.Count / ordered.Count * progressWeight);
             }
             // This returns the shared field, not a new list. Callers must copy it before calling
             // again.
