@@ -115,11 +115,12 @@ namespace OgrenciTakip.Tests
         }
 
         [Theory]
-        [InlineData(false)]
-        [InlineData(true)]
-        public void SalonlarYetmezse_KapasiteAsilmaz_YerlesmeyenlerUyarilir(bool farkliSinif)
+        [InlineData(2, false)]
+        [InlineData(2, true)]
+        [InlineData(1, false)]
+        public void SalonlarYetmezse_KapasiteAsilmaz_YerlesmeyenlerUyarilir(int mod, bool farkliSinif)
         {
-            using var pencere = Dagit(Okul, 2, new[] { "Salon 1" }, p => { Isaretle(p, "chkGozetmen"); if (farkliSinif) Isaretle(p, "chkFarkliSinif"); });
+            using var pencere = Dagit(Okul, mod, new[] { "Salon 1" }, p => { Isaretle(p, "chkGozetmen"); if (farkliSinif) Isaretle(p, "chkFarkliSinif"); });
             Assert.Contains("Salon kapasitesi yetersiz! 4 öğrenci yerleştirilemedi.", pencere.Mesajlar);
             Assert.Equal(Enumerable.Range(1, 8), Sonuc(pencere).Select(s => s.SiraNo).OrderBy(n => n));
         }

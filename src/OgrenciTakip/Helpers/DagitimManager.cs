@@ -562,6 +562,9 @@ namespace OgrenciTakip.Helpers
                 }
             }
 
+            // Students left over when every seat is taken are not returned, so they are warned of.
+            if (done < total) MessageBox.Show($"Salon kapasitesi yetersiz! {total - done} öğrenci yerleştirilemedi.");
+
             if (warnings.Any())
             {
                 string uyariMesaji = "Dağıtım tamamlandı, ancak bazı durumlarda kurallar ihlal edildi:\n\n" + string.Join("\n", warnings.Take(10));
