@@ -7,15 +7,15 @@ namespace OgrenciTakip
     partial class SMSGonder
     {
         /// <summary>
-        /// TasarÄ±mcÄ± gerekli deÄŸiÅŸkeni.
+        /// Tasarımcı gerekli değişkeni.
         /// </summary>
         private System.ComponentModel.IContainer components = null;
 
         #region Windows Form Designer generated code
 
         /// <summary>
-        /// BileÅŸen TasarÄ±mcÄ± desteÄŸi iÃ§in gerekli yÃ¶ntem - bu yÃ¶ntemin 
-        /// iÃ§eriÄŸini kod dÃ¼zenleyici ile deÄŸiÅŸtirmeyin.
+        /// Bileşen Tasarımcı desteği için gerekli yöntem - bu yöntemin 
+        /// içeriğini kod düzenleyici ile değiştirmeyin.
         /// </summary>
         private void InitializeComponent()
         {
