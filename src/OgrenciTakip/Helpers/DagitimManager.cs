@@ -136,7 +136,7 @@ namespace OgrenciTakip.Helpers
             btnIptal.Enabled  = true;
             btnKaydet.Enabled = true;
 
-            if (radioCinsiyet.SelectedIndex == 0) // Cinsiyete göre ayrı salon
+            if (radioCinsiyet.SelectedIndex == (int)SeatingMode.SeparateGenders) // Cinsiyete göre ayrı salon
             {
                 // The first half of the rooms (rounded down, in the order getSelectedRooms returns
                 // them) are for girls and the rest for boys. For example, 5 rooms give 2 to girls
@@ -158,7 +158,7 @@ namespace OgrenciTakip.Helpers
                 sinavOgrenciListesiYeni.AddRange(await AssignProportionallyAndAvoidAdjacencyAsync(femaleRooms, females, progressWeight: 50, progressOffset: 0));
                 sinavOgrenciListesiYeni.AddRange(await AssignProportionallyAndAvoidAdjacencyAsync(maleRooms,   males,   progressWeight: 50, progressOffset: 50));
             }
-            else if (radioCinsiyet.SelectedIndex == 1) // Erkek-Kız sırayla
+            else if (radioCinsiyet.SelectedIndex == (int)SeatingMode.PairByGender) // Erkek-Kız sırayla
             {
                 var girls  = uniqueStudents.Where(s => s.Cinsiyeti == "Kız").ToList();
                 var boys   = uniqueStudents.Where(s => s.Cinsiyeti == "Erkek").ToList();
@@ -169,9 +169,9 @@ namespace OgrenciTakip.Helpers
             }
             else // Karışık sıra
             {
-                // Only index 2 fills orderedStudents. Any other index reaching this branch leaves
+                // Only MixByGrade fills orderedStudents. Any other index reaching this branch leaves
                 // the working list empty.
-                if (radioCinsiyet.SelectedIndex == 2)
+                if (radioCinsiyet.SelectedIndex == (int)SeatingMode.MixByGrade)
                     orderedStudents.AddRange(uniqueStudents.OrderBy(_ => Guid.NewGuid()));
 
                 // The sub-steps below read from sinavOgrenciListesi, so it is replaced in place
