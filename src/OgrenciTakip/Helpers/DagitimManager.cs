@@ -116,7 +116,7 @@ namespace OgrenciTakip.Helpers
                 .Where(student => uniqueClassSections.Contains($"{student.Sinifi}{student.Subesi}"))
                 .Select(student => new SinavOgrenci
                 {
-                    Sinifi    = Convert.ToInt32(student.Sinifi),
+                    Sinifi    = student.Sinifi,
                     Subesi    = student.Subesi,
                     Ders      = student.Ders,
                     Adi       = student.Adi,

@@ -69,7 +69,7 @@ namespace OgrenciTakip.Helpers
                 {
                     Adi = s.Adi,
                     Soyadi = s.Soyadi,
-                    Sinifi = Convert.ToInt32(s.Sinifi),
+                    Sinifi = s.Sinifi,
                     Subesi = s.Subesi,
                     SalonAdi = s.SalonAdi,
                     Cinsiyeti = s.Cinsiyeti,
@@ -114,7 +114,7 @@ namespace OgrenciTakip.Helpers
                 {
                     Adi = s.Adi,
                     Soyadi = s.Soyadi,
-                    Sinifi = Convert.ToInt32(s.Sinifi),
+                    Sinifi = s.Sinifi,
                     Subesi = s.Subesi,
                     SalonAdi = s.SalonAdi,
                     Cinsiyeti = s.Cinsiyeti,
