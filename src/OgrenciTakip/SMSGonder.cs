@@ -299,9 +299,6 @@ namespace OgrenciTakip
         // Vatan SMS gönderimi (Task)
         private async Task SendSms_VatanAsync(StringBuilder raporBuilder)
         {
-            // Vatan SMS settings
-            string postAddress = UrlAdresi;
-
             // Walks the view's current rows in display order, so rows removed with the Sil button
             // are never sent.
             for (int i = 0; i < gridView1.RowCount; i++)
@@ -318,7 +315,7 @@ namespace OgrenciTakip
                     gonderilecekNumara = gonderilecekNumara.Substring(1);
 
                 string tur = "Turkce"; // Vatan SMS'te 'Turkce'
-                string smsNN =
+                string xml =
                     $"<sms>" +
                     $"<kno>{KullaniciNo}</kno>" +
                     $"<kulad>{SecurityElement.Escape(KullaniciAdi)}</kulad>" +
@@ -328,7 +325,7 @@ namespace OgrenciTakip
                     $"<tur>{tur}</tur>" +
                     $"</sms>";
 
-                var sonuc = await XmlPostAsync(postAddress, smsNN);
+                var sonuc = await XmlPostAsync(UrlAdresi, xml);
                 raporBuilder.AppendLine(sonuc);
 
                 // Set from the loop index, not a count of sends, so skipped rows leave the bar
@@ -359,12 +356,12 @@ namespace OgrenciTakip
                     gonderilecekNumara = gonderilecekNumara.Substring(1);
 
                 // The message and the text settings are escaped; the number is inserted as it is.
-                string testXml =
+                string xml =
                     $"<MultiTextSMS><UserName>{SecurityElement.Escape(KullaniciAdi)}</UserName><PassWord>{SecurityElement.Escape(Sifre)}</PassWord><Action>2</Action><Mesgbody>" +
                     $"{SecurityElement.Escape(gonderilecekMesaj)}</Mesgbody><Numbers>{gonderilecekNumara}</Numbers><Originator>" +
                     $"{SecurityElement.Escape(Orijinator)}</Originator><SDate></SDate></MultiTextSMS>";
 
-                string xmldonen = await XmlPostAsync(UrlAdresi, testXml);
+                string xmldonen = await XmlPostAsync(UrlAdresi, xml);
                 raporBuilder.AppendLine(xmldonen);
 
                 // Progress Bar
@@ -376,9 +373,6 @@ namespace OgrenciTakip
         // İLK SMS Standard API
         private async Task SendSms_IlkSmsAsync(StringBuilder raporBuilder)
         {
-
-            string apiUrl = UrlAdresi;
-
             for (int i = 0; i < gridView1.RowCount; i++)
             {
                 // Ham numereyi al
@@ -419,7 +413,7 @@ namespace OgrenciTakip
                     $"</sms>";
 
                 // HTTP POST
-                var response = await XmlPostAsync(apiUrl, xml);
+                var response = await XmlPostAsync(UrlAdresi, xml);
                 raporBuilder.AppendLine(response);
 
                 // Progress Bar
