@@ -272,7 +272,7 @@ namespace OgrenciTakip
                             cmd.Parameters.AddWithValue("@Sinifi", ogrenci.Sinifi);
                             cmd.Parameters.AddWithValue("@Subesi", ogrenci.Subesi);
                             cmd.Parameters.AddWithValue("@Numarasi", ogrenci.Numarasi);
-                            cmd.Parameters.AddWithValue("@DersAdi", ogrenci.Ders);
+                            cmd.Parameters.AddWithValue("@DersAdi", txtDers.Text);
                             cmd.Parameters.AddWithValue("@SalonAdi", ogrenci.SalonAdi);
                             cmd.Parameters.AddWithValue("@SinavAdi", sinavAdi);
                             cmd.Parameters.AddWithValue("@SinavTarihi", dtSinavTarihi.Value);

@@ -185,15 +185,16 @@ namespace OgrenciTakip.Tests
             pencere.MesajBekle("Lütfen sınav adını giriniz.");
             Assert.Empty(Veri.Sorgu("SELECT * FROM SinavKayit"));
 
-            pencere.Yap(f => pencere.Kontrol<TextBox>("txtSinavAdi").Text = "Deneme");
+            // Ders, sınıflar işaretlendikten sonra yazılsa da kaydedilir.
+            pencere.Yap(f => { pencere.Kontrol<TextBox>("txtSinavAdi").Text = "Deneme"; pencere.Kontrol<TextBox>("txtDers").Text = "Matematik"; });
             for (int i = 0; i < 2; i++)
             {
                 pencere.Tikla("btnKaydet");
                 pencere.MesajBekle("Sınav kaydedildi.");
                 pencere.MesajlariSil();
             }
-            var beklenen = Sonuc(pencere).Select(s => $"{s.Numarasi} {s.SalonAdi} {s.SiraNo} 05{321000000 + int.Parse(s.Numarasi)}").OrderBy(x => x);
-            Assert.Equal(beklenen, Veri.Sorgu("SELECT Numarasi, SalonAdi, SiraNo, CepTelefonu FROM SinavKayit WHERE SinavAdi = 'Deneme'")
+            var beklenen = Sonuc(pencere).Select(s => $"{s.Numarasi} {s.SalonAdi} {s.SiraNo} 05{321000000 + int.Parse(s.Numarasi)} Matematik").OrderBy(x => x);
+            Assert.Equal(beklenen, Veri.Sorgu("SELECT Numarasi, SalonAdi, SiraNo, CepTelefonu, DersAdi FROM SinavKayit WHERE SinavAdi = 'Deneme'")
                 .Select(r => string.Join(" ", r)).OrderBy(x => x));
 
             pencere.Tikla("btnIptal");
